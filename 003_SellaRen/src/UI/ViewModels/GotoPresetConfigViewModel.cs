@@ -335,7 +335,7 @@ namespace SellaRen.UI.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    VideoInsight.Log.Error(ex);
+                    ElviVex.Log.Error(ex);
                 }
                 finally
                 {

@@ -3,7 +3,6 @@ namespace SellaRen.UI.ViewModels
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Input;
-    using VideoInsight;
     using PluginSupport.ViewModels;
     using PluginSupport.Commands;
     using SellaRen.Models;

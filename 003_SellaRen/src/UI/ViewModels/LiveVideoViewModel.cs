@@ -1,12 +1,9 @@
 namespace SellaRen.UI.ViewModels
 {
     using System;
-    using VideoInsight;
-    using VideoInsight.Camera;
     using SellaRen.Enums;
     using PluginSupport.ViewModels;
     using SellaRen.Models;
-    using SellaRen.Timelines;
     using System.Windows.Forms;
 
     /// <summary>

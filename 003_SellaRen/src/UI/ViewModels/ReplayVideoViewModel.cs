@@ -322,7 +322,7 @@ namespace SellaRen.UI.ViewModels
         /// <param name="camera">CameraModel</param>
         private void Initialize(CameraModel camera)
         {
-            VideoInsight.Log.Info("ReplayVideoViewModel.Initialize - initialize ReplayVideoViewModel properties.");
+            ElviVex.Log.Info("ReplayVideoViewModel.Initialize - initialize ReplayVideoViewModel properties.");
 
             // The mode is set before the video control is built, so the control opens recorded
             // video and not the live stream.
@@ -347,7 +347,7 @@ namespace SellaRen.UI.ViewModels
             // treated as playing at normal forward speed from that point.
             if (e.PropertyName == "DeviceId" && !string.IsNullOrWhiteSpace(VideoControlViewModel.DeviceId))
             {
-                VideoInsight.Log.Info("ReplayVideoViewModel.VideoControlViewModelPropertyChanged - SessionID property changed, DeviceID=" + VideoControlViewModel.DeviceId);
+                ElviVex.Log.Info("ReplayVideoViewModel.VideoControlViewModelPropertyChanged - SessionID property changed, DeviceID=" + VideoControlViewModel.DeviceId);
                 _currentSpeed = PlaySpeed.Forward1X;
             }
         }

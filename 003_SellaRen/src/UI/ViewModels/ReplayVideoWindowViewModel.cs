@@ -1,9 +1,6 @@
 namespace SellaRen.UI.ViewModels
 {
     using System;
-    using VideoInsight;
-    using VideoInsight.Client;
-    using VideoInsight.RemoteClients.Recorder;
     using PluginSupport.ViewModels;
     using SellaRen.Enums;
     using SellaRen.Models;
@@ -20,7 +17,7 @@ namespace SellaRen.UI.ViewModels
         public ReplayVideoWindowViewModel(ReplayVideoViewModel viewModel)
         {
             // The window only holds the replay view model; disposing the window disposes it.
-            VideoInsight.Log.Info("ReplayVideoWindowViewModel.ReplayVideoWindowViewModel - constructor execution");
+            ElviVex.Log.Info("ReplayVideoWindowViewModel.ReplayVideoWindowViewModel - constructor execution");
             ReplayVideoViewModel = viewModel;
         }
 

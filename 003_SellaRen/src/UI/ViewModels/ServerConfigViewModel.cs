@@ -479,8 +479,8 @@ namespace SellaRen.UI.ViewModels
 
                 // Test logging.
                 ResultCode resultCode = apiWrapper.TestLogin(_model);
-                // Any result other than NoError is reported as the same failure text.
-                if (resultCode == ResultCode.NoError)
+                // Any result other than ResultCode_Success is reported as the same failure text.
+                if (resultCode == ResultCode.ResultCode_Success)
                 {
                     TestResult = "Connected Successfully";
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using PluginSupport.Commands;
 using PluginSupport.ViewModels;
-using ElviVex;
+using static SellaRen.ElviVex;
 using SellaRen.Enums;
 using SellaRen.Models;
 using SellaRen.UI.Commands;
@@ -129,7 +129,7 @@ namespace SellaRen.UI.ViewModels
             // Whenever a video needs to be played, test a login.
             if (!this._cameraModel.Server.IsConnected)
             {
-                if (this._pAPIWrapper.TestLogin(this._cameraModel.Server) == SellaRen.Enums.ResultCode.NoError)
+                if (this._pAPIWrapper.TestLogin(this._cameraModel.Server) == SellaRen.Enums.ResultCode.ResultCode_Success)
                 {
                     this._videoStrategy.Play();
                 }
@@ -186,7 +186,7 @@ namespace SellaRen.UI.ViewModels
         /// <summary>
         /// Gets or sets the PTZ Wrapper.
         /// </summary>
-        public PluginSupport.ElviVexAPI.CameraPtz PtzWrapper
+        public CameraPtz PtzWrapper
         {
             get;
             set;

@@ -16,28 +16,28 @@ namespace SellaRen.UI.ViewModels.VideoStrategies
         /// </summary>
         protected override void StartInitialize()
         {
-            VideoInsight.Log.Info("Start LiveVideoStrategy.StartInitialize()");
+            ElviVex.Log.Info("Start LiveVideoStrategy.StartInitialize()");
 
             ViewModel.IsVisible = false;
             ViewModel.IsConnectionProgress = true;
 
             try
             {
-                VideoInsight.Log.Info("VideoControlViewModel.StartInitialize()");
+                ElviVex.Log.Info("VideoControlViewModel.StartInitialize()");
                 ViewModel.PViewer = APIWrapper.PlayLiveVideo(ViewModel.VideoPictureBoxHandle, Model);
-                VideoInsight.Log.Info("VideoControlViewModel.StartInitialize(). ViewModel.DeviceID = "  + ViewModel.DeviceId);
+                ElviVex.Log.Info("VideoControlViewModel.StartInitialize(). ViewModel.DeviceID = "  + ViewModel.DeviceId);
 
                 // PTZ control is created only for a camera with a non-blank DeviceId. Otherwise
                 // PtzWrapper and IsPtzEnabled keep whatever values they already had.
                 if (!string.IsNullOrWhiteSpace(Model.DeviceId))
                 {
-                    VideoInsight.Log.Info("VideoControlViewModel.StartInitialize(). Before ViewModel.PTZwrapper is created. Model.DeviceID={0}",
+                    ElviVex.Log.Info("VideoControlViewModel.StartInitialize(). Before ViewModel.PTZwrapper is created. Model.DeviceID={0}",
                             Model.DeviceId);
 
                     ViewModel.PtzWrapper = new CameraPtz(Model);
                     ViewModel.IsPtzEnabled = ViewModel.PtzWrapper.IsPtzEnabled;
 
-                    VideoInsight.Log.Info("VideoControlViewModel.StartInitialize(). After ViewModel.PTZwrapper is created. Model.DeviceID={0}",
+                    ElviVex.Log.Info("VideoControlViewModel.StartInitialize(). After ViewModel.PTZwrapper is created. Model.DeviceID={0}",
                             Model.DeviceId);
                 }
 
@@ -52,14 +52,14 @@ namespace SellaRen.UI.ViewModels.VideoStrategies
                     SetPictureBoxSize(ViewModel.VideoWidth, ViewModel.VideoHeight);
                 }
 
-                VideoInsight.Log.Info("Finish LiveVideoStrategy.StartInitialize()");
+                ElviVex.Log.Info("Finish LiveVideoStrategy.StartInitialize()");
             }
             catch (Exception ec)
             {
                 ViewModel.ProgressMessage = "Failed To Connect";
                 Trace.Write("VideoControlViewModel.StartInitialize() execption catched. Error: " +
                             ec.Message);
-                VideoInsight.WriteToLog(ec);
+                ElviVex.WriteToLog(ec);
             }
         }
 
@@ -80,7 +80,7 @@ namespace SellaRen.UI.ViewModels.VideoStrategies
                 ViewModel.ProgressMessage = "Failed To Connect";
             }
 
-            VideoInsight.Log.Info("LiveVideoStrategy.InitializeCompleted(). Model.DeviceID=" + Model.DeviceId);
+            ElviVex.Log.Info("LiveVideoStrategy.InitializeCompleted(). Model.DeviceID=" + Model.DeviceId);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace SellaRen.UI.ViewModels.VideoStrategies
 
             try
             {
-                VideoInsight.Log.Info("ReplayVideoStrategy.StartInitialize - VideoInsight API wrapper run ReplayVideo.");
+                ElviVex.Log.Info("ReplayVideoStrategy.StartInitialize - VideoInsight API wrapper run ReplayVideo.");
 
                 // If ReplayVideo throws, this assignment is skipped and PViewer keeps its earlier
                 // value.
@@ -49,7 +49,7 @@ namespace SellaRen.UI.ViewModels.VideoStrategies
                 ViewModel.ProgressMessage = "No replay video found to play";
             }
 
-            VideoInsight.Log.Info("VideoStrategyBase.PlayVideoBackgroundWorker_RunWorkerCompleted. Model.DeviceID=" + Model.DeviceId);
+            ElviVex.Log.Info("VideoStrategyBase.PlayVideoBackgroundWorker_RunWorkerCompleted. Model.DeviceID=" + Model.DeviceId);
         }
     }
 }

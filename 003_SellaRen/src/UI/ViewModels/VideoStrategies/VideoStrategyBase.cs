@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ElviVex;
+using static SellaRen.ElviVex;
 using SellaRen.Models;
 using SellaRen.ElviVexAPI;
 

@@ -1,4 +1,4 @@
-namespace SellaRen.VideoInsightAPI
+namespace SellaRen.ElviVexAPI
 {
     using AxLanveRex;
     using System;
@@ -10,7 +10,7 @@ namespace SellaRen.VideoInsightAPI
     /// Contract for the video integration; callers that need live or replayed video get back the
     /// control that renders into their window.
     /// </summary>
-    public interface IVideoInsightWrapper
+    public interface IElviVexWrapper
     {
         /// <summary>
         /// Replays footage recorded between beginTime and endTime into the window with the given
