@@ -415,6 +415,7 @@ namespace SellaRen.UI.ViewModels
             OnPropertyChanged("UserName");
             OnPropertyChanged("Password");
             OnPropertyChanged("ServerTimeZone");        
+            OnPropertyChanged("Error");
         }
 
         /// <summary>

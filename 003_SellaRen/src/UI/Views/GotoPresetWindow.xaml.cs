@@ -29,7 +29,9 @@ namespace SellaRen.UI.Views
 
         private void ButtonOk_Click(object sender, RoutedEventArgs e)
         {
-            // Closes the dialog so ShowDialog returns true; throws if not shown modally.
+            // Sends the camera to the chosen preset, then closes the dialog so ShowDialog returns
+            // true; throws if not shown modally.
+            _viewModel.GotoPresetCommand.Execute(_viewModel.PresetId);
             this.DialogResult = true;
         }
     }
