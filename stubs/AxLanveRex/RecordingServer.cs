@@ -27,7 +27,7 @@ namespace AxLanveRex
                     string path = Environment.GetEnvironmentVariable(SettingVariable);
                     if (string.IsNullOrEmpty(path))
                     {
-                        path = Path.Combine(Path.GetDirectoryName(typeof(RecordingServer).Assembly.Location), "server.xml");
+                        path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.xml");
                     }
                     _current = Load(path);
                 }
@@ -51,7 +51,7 @@ namespace AxLanveRex
                 Password = (string)account.Attribute("password"),
                 Cameras = root.Elements("camera").Select(camera => new Camera
                 {
-                    Id = (int)camera.Attribute("id"),
+                    Id = (string)camera.Attribute("id"),
                     Name = (string)camera.Attribute("name"),
                     Description = (string)camera.Attribute("description"),
                     IsPtz = (bool)camera.Attribute("ptz"),
@@ -84,12 +84,12 @@ namespace AxLanveRex
         /// </summary>
         public Camera Find(string host, int cameraId)
         {
-            return IsHost(host) ? Cameras.FirstOrDefault(camera => camera.Id == cameraId) : null;
+            return IsHost(host) ? Cameras.FirstOrDefault(camera => camera.Id == cameraId.ToString()) : null;
         }
 
         public class Camera
         {
-            public int Id { get; set; }
+            public string Id { get; set; }
             public string Name { get; set; }
             public string Description { get; set; }
             public bool IsPtz { get; set; }
