@@ -46,6 +46,7 @@ namespace SellaRen.Tests
         [Fact]
         public void FieldsAreValidatedAndErrorsBlockTestAndSave()
         {
+            ServerModel.LandeRix = new AxLanveRex.LandeRixCtrlStandIn();
             var viewModel = new ServerConfigViewModel(null);
             // A new form shows no message until it is validated, but records the error.
             Assert.Null(viewModel["HostOrIP"]);
