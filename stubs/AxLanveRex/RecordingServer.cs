@@ -1,5 +1,5 @@
 // Stand-in for the vendor's recording server, which cannot be had here: it answers the stand-ins of
-// the native video control from a description file (server.xml beside this assembly, or the file
+// the native video control from a description file (server.xml in the application folder, or the file
 // named by the LANVEREX_SERVER_XML environment variable) and keeps each camera's PTZ state.
 using System;
 using System.Collections.Generic;
