@@ -34,7 +34,11 @@ namespace SellaRen.Tests
             Assert.True(viewModel.IsPtzCamera);
             Assert.Equal(new[] { "1. Entry", "2. Exit" }, viewModel.Presets.Select(p => p.ToString()));
             Assert.Equal(2m, viewModel.PresetId);
+            Assert.Equal("2. Exit", viewModel.SelectedPreset.ToString());
             Assert.Equal("2", viewModel.ToXml.Root.Element(GotoPresetAction.XML_PRESET_ID).Value);
+
+            viewModel.SelectedPreset = viewModel.Presets[0];
+            Assert.Equal("1", viewModel.ToXml.Root.Element(GotoPresetAction.XML_PRESET_ID).Value);
         }
 
         [Fact]

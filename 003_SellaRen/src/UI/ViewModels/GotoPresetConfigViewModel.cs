@@ -162,9 +162,10 @@ namespace SellaRen.UI.ViewModels
 
             if (action != null)
             {
-                // A saved action's preset id overrides the default first preset, and
-                // SelectedPreset is left unchanged, so the two can disagree.
+                // A saved action's preset id overrides the default first preset, and the listed
+                // preset with that id, if there is one, is selected.
                 PresetId = action.PresetId;
+                SelectedPreset = _presets?.Find(p => p.Id == action.PresetId) ?? SelectedPreset;
             }
         }
 
