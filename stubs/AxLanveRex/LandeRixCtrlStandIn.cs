@@ -75,8 +75,7 @@ namespace AxLanveRex
 
         private bool Answers(string server, short port)
         {
-            RecordingServer recordingServer = RecordingServer.Current;
-            return recordingServer.IsHost(server) && port == recordingServer.CommandPort && recordingServer.Accepts(_user, _password);
+            return testCredentials(server, port, _user, _password) == 1;
         }
 
         public void play() { throw new NotSupportedException(); }
