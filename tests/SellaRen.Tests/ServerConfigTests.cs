@@ -41,6 +41,11 @@ namespace SellaRen.Tests
             Assert.False(wrong.IsConnected);
             server.CommandPort = "4012";
             Assert.Equal(ResultCode.ResultCode_Failure, wrapper.TestLogin(server));
+
+            // A port the check cannot take leaves the server not connected.
+            server.CommandPort = "40000";
+            Assert.Equal(ResultCode.ResultCode_Failure, wrapper.TestLogin(server));
+            Assert.False(server.IsConnected);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using SellaRen.Enums;
@@ -29,6 +30,24 @@ namespace SellaRen.Tests
                 Assert.NotNull(host.ViewModel.PtzWrapper);
                 Assert.Equal(450, host.ViewModel.VideoWidth);
             }
+
+            // A data port the control cannot take plays nothing.
+            CameraModel badPort = StandInServer.Camera("1");
+            badPort.Server.DataPort = "40000";
+            using (var host = new VideoHost(new VideoControlViewModel(badPort)))
+            {
+                Assert.Null(host.ViewModel.PViewer);
+            }
+
+            // A refused login is shown.
+            CameraModel refused = StandInServer.Camera("1");
+            refused.Server.Password = "wrong";
+            var viewModel = new VideoControlViewModel(refused);
+            var changed = new List<string>();
+            viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            viewModel.PlayVideo(IntPtr.Zero);
+            Assert.Equal("Not Connected.", viewModel.ProgressMessage);
+            Assert.Contains("ProgressMessage", changed);
         }
 
         [Fact]
@@ -113,6 +132,13 @@ namespace SellaRen.Tests
                 Assert.False(host.ViewModel.IsVisible);
                 Assert.Equal("No replay video found to play", host.ViewModel.ProgressMessage);
             }
+
+            // A camera id the control cannot take plays nothing.
+            var unknown = new ReplayVideoViewModel(ReplayOffset.Enumerate(StandInServer.Camera("front"))[3]);
+            using (var host = new VideoHost(unknown.VideoControlViewModel))
+            {
+                Assert.Null(host.ViewModel.PViewer);
+            }
         }
 
         [Fact]
@@ -151,7 +177,7 @@ namespace SellaRen.Tests
                 replay.Reverse2XCommand.Execute(null);
                 replay.Reverse2XCommand.Execute(null);
                 Assert.Equal(-8f, viewer.TimelineVector);
-                Assert.Equal("-2", replay.R2XToolTip);
+                Assert.Equal("-8", replay.R2XToolTip);
 
                 replay.PauseCommand.Execute(null);
                 Assert.Equal(PlayState.Paused, host.ViewModel.VideoPlayState);

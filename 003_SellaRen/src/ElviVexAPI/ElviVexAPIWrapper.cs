@@ -41,8 +41,7 @@ namespace SellaRen.ElviVexAPI
                 controller.Location = new Point(0, 0);
                 controller.Size = new Size(_videoPictureBox.Size.Width, _videoPictureBox.Size.Height);
                 _videoPictureBox.Controls.Add(controller);
-                // Controls[0] is the control just added only if the host had no children before.
-                _videoPictureBox.Controls[0].Enabled = false;
+                controller.Enabled = false;
             }
             catch (Exception e)
             {
@@ -60,19 +59,19 @@ namespace SellaRen.ElviVexAPI
             {
                 if (ServerModel.LandeRix == null)
                     return ResultCode.ResultCode_Failure;
-                // IsConnected is set before the check and cleared only when the check fails, so it
-                // stays true if the call throws.
-                server.IsConnected = true;
+                // IsConnected is cleared before the check and set only when it succeeds, so it
+                // stays false if the call throws.
+                server.IsConnected = false;
                 var testCredentials = ServerModel.LandeRix.testCredentials(server.HostOrIP, Convert.ToInt16(server.CommandPort),
                                                                            server.UserName, server.Password);
                 if (testCredentials >= 1)
                 {
+                    server.IsConnected = true;
                     // On success the credentials are also kept on the shared client for later
                     // calls.
                     ServerModel.LandeRix.setCredentials(server.UserName, server.Password);
                     return ResultCode.ResultCode_Success;
                 }
-                server.IsConnected = false;
                 return ResultCode.ResultCode_Failure;
             }
             catch (Exception e)
@@ -173,9 +172,8 @@ namespace SellaRen.ElviVexAPI
         }
 
         /// <summary>
-        /// Returns null when login fails or when the server reports no playback times for the
-        /// range. Otherwise it returns the camera's control, even if a later step threw and was
-        /// logged.
+        /// Returns null when login fails, when the server reports no playback times for the range,
+        /// or when a step throws, which is logged.
         /// </summary>
         public AxLandeRixCtrl ReplayVideo(IntPtr videoPictureBoxHandle, CameraModel camera, DateTime beginTime, DateTime endTime)
         {
@@ -217,13 +215,14 @@ namespace SellaRen.ElviVexAPI
             catch (Exception e)
             {
                 ElviVex.WriteToLog(e);
+                return null;
             }
             return camera.AxLandeRix;
         }
 
         /// <summary>
         /// Always runs TestLogin, while ReplayVideo logs in only when the server is not yet
-        /// connected. Returns null when login fails.
+        /// connected. Returns null when login fails or when a step throws, which is logged.
         /// </summary>
         public AxLandeRixCtrl PlayLiveVideo(IntPtr videoPictureBoxHandle, CameraModel camera)
         {
@@ -249,6 +248,7 @@ namespace SellaRen.ElviVexAPI
             catch (Exception e)
             {
                 ElviVex.WriteToLog(e);
+                return null;
             }
             return camera.AxLandeRix;
         }

@@ -486,8 +486,8 @@ namespace SellaRen.UI.ViewModels
         {
             PauseToolTip = SellaRen.Properties.Resources.PAUSE_VIDEO;
 
-            // Only the forward 2X button label tracks the next step (2X, then 4X, then 8X); the
-            // other three labels are the same for every speed.
+            // The two 2X button labels track their next step (2X, then 4X, then 8X); the other
+            // three labels are the same for every speed.
             switch (_currentSpeed)
             {
                 default:
@@ -496,19 +496,19 @@ namespace SellaRen.UI.ViewModels
                     F1XToolTip = SellaRen.Properties.Resources.PLUS_ONE;
                     F2XToolTip = SellaRen.Properties.Resources.PLUS_TWO;
                     R1XToolTip = SellaRen.Properties.Resources.MINUS_ONE;
-                    R2XToolTip = SellaRen.Properties.Resources.MINUS_TWO;
+                    R2XToolTip = SellaRen.Properties.Resources.MINUS_EIGHT;
                     break;
                 case PlaySpeed.Reverse4X:
                     F1XToolTip = SellaRen.Properties.Resources.PLUS_ONE;
                     F2XToolTip = SellaRen.Properties.Resources.PLUS_TWO;
                     R1XToolTip = SellaRen.Properties.Resources.MINUS_ONE;
-                    R2XToolTip = SellaRen.Properties.Resources.MINUS_TWO;
+                    R2XToolTip = SellaRen.Properties.Resources.MINUS_EIGHT;
                     break;
                 case PlaySpeed.Reverse2X:
                     F1XToolTip = SellaRen.Properties.Resources.PLUS_ONE;
                     F2XToolTip = SellaRen.Properties.Resources.PLUS_TWO;
                     R1XToolTip = SellaRen.Properties.Resources.MINUS_ONE;
-                    R2XToolTip = SellaRen.Properties.Resources.MINUS_TWO;
+                    R2XToolTip = SellaRen.Properties.Resources.MINUS_FOUR;
                     break;
                 case PlaySpeed.Reverse1X:
                     F1XToolTip = SellaRen.Properties.Resources.PLUS_ONE;

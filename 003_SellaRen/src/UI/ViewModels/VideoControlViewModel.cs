@@ -135,8 +135,7 @@ namespace SellaRen.UI.ViewModels
                 }
                 else
                 {
-                    // Written to the field directly, so no change notification reaches the UI.
-                    this._progressMessage = "Not Connected.";
+                    this.ProgressMessage = "Not Connected.";
                 }
             }
             else

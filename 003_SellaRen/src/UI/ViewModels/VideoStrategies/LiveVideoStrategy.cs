@@ -69,9 +69,8 @@ namespace SellaRen.UI.ViewModels.VideoStrategies
             ViewModel.Initialized = true;
             ViewModel.IsConnectionProgress = false;
 
-            // Success is judged from DeviceId alone, not from PViewer. The connection-failure
-            // message is set here only for a blank DeviceId.
-            if (!string.IsNullOrWhiteSpace(Model.DeviceId))
+            // Success is judged from PViewer, which PlayLiveVideo leaves null when it fails.
+            if (ViewModel.PViewer != null)
             {
                 ViewModel.IsVisible = true;
             }
