@@ -20,7 +20,16 @@ namespace SellaRen.Tests
                 viewModel.SelectedPreset = viewModel.Presets[2];
 
                 viewModel.GotoPresetCommand.Execute(viewModel.PresetId);
+                // A request made while a move runs is not started.
+                viewModel.GotoPreset(2);
                 StandInServer.PumpUntil(() => StandInServer.Described(1).Preset == "Lot-B");
+
+                // The command's preset is the one the camera goes to, whatever is selected.
+                var other = new GotoPresetViewModel(host.ViewModel);
+                other.GotoPresetCommand.Execute(2m);
+                StandInServer.PumpUntil(() => StandInServer.Described(1).Preset == "Gate");
+                other.SelectedPreset = null;
+                Assert.Equal(1m, other.PresetId);
             }
         }
 

@@ -79,7 +79,10 @@ namespace SellaRen.UI.ViewModels
                 if (this._selectedPreset != value)
                 {
                     this._selectedPreset = value;
-                    this._presetId = _selectedPreset.Id;
+                    if (_selectedPreset != null)
+                    {
+                        this.PresetId = _selectedPreset.Id;
+                    }
                     this.OnPropertyChanged("SelectedPreset");
                 }
             }
@@ -238,7 +241,8 @@ namespace SellaRen.UI.ViewModels
                 {
                     this._isPtzCamera = value;
                     this.OnPropertyChanged("IsPtCamera");
-                    this.OnPropertyChanged("IsNotPtCamera");
+                    this.OnPropertyChanged("IsPtzCamera");
+                    this.OnPropertyChanged("IsNotPtzCamera");
                 }
             }
         }
@@ -265,7 +269,8 @@ namespace SellaRen.UI.ViewModels
                 {
                     this._isPtzCamera = !value;
                     this.OnPropertyChanged("IsPtCamera");
-                    this.OnPropertyChanged("IsNotPtCamera");
+                    this.OnPropertyChanged("IsPtzCamera");
+                    this.OnPropertyChanged("IsNotPtzCamera");
                 }
             }
         }
@@ -306,11 +311,13 @@ namespace SellaRen.UI.ViewModels
         /// </param>
         private void IsPtzCameraBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // These three names are raised together because all three getters depend on the
+            // These names are raised together because all their getters depend on the
             // connection flag that the worker has just cleared.
             this.OnPropertyChanged("IsConnectionProgress");
             this.OnPropertyChanged("IsPtzCamera");
             this.OnPropertyChanged("IsNotPtzCamera");
+            this.OnPropertyChanged("IsPtCamera");
+            this.OnPropertyChanged("IsNotPtorZCamera");
         }
 
         /// <summary>

@@ -108,10 +108,13 @@ namespace SellaRen.UI.ViewModels
                 if (this._selectedPreset != value)
                 {
                     this._selectedPreset = value;
-                    // Choosing a preset sets both the id and the index without raising PresetId or
-                    // Index changes.
-                    this._presetId = _selectedPreset.Id;
-                    this._index = _selectedPreset.Index;
+                    // Choosing a preset sets both the id and the index; clearing the selection
+                    // keeps them.
+                    if (_selectedPreset != null)
+                    {
+                        this.PresetId = _selectedPreset.Id;
+                        this.Index = _selectedPreset.Index;
+                    }
                     this.OnPropertyChanged("SelectedPreset");
                 }
             }
@@ -159,8 +162,8 @@ namespace SellaRen.UI.ViewModels
                 }
             }
 
-            // A single worker is reused for every request; RunWorkerAsync throws
-            // InvalidOperationException if a previous move is still running.
+            // A single worker is reused for every request; a request made while a previous move
+            // is still running is not started, since RunWorkerAsync would throw.
             _selectPresetWorker = new BackgroundWorker();
             _selectPresetWorker.DoWork += SelectPresetWorker_DoWork;
         }
@@ -193,7 +196,10 @@ namespace SellaRen.UI.ViewModels
         /// <param name="presetId">Id of the preset</param>
         public void GotoPreset(uint presetId)
         {
-            _selectPresetWorker.RunWorkerAsync(presetId);
+            if (!_selectPresetWorker.IsBusy)
+            {
+                _selectPresetWorker.RunWorkerAsync(presetId);
+            }
         }
 
         /// <summary>
@@ -203,9 +209,7 @@ namespace SellaRen.UI.ViewModels
         /// <param name="e">Arguments</param>
         private void SelectPresetWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The argument passed to RunWorkerAsync is ignored; the move uses the current PresetId
-            // property, so it follows the selection rather than the command parameter.
-            _cameraPtz.GotoPreset((int)PresetId);
+            _cameraPtz.GotoPreset((int)(uint)e.Argument);
         }
     }
 }
