@@ -63,6 +63,7 @@ namespace SellaRen.Models
 			this.LogicalId		= logicalId;
             this.GlobalNumber	= globalNumber;
             this.Name			= name;
+			this.Desc			= desc;
 			this.IsActive		= isActive;
 			this.Server			= server;
 			this.IsPtzEnabled   = isPtzEnabled;
@@ -176,7 +177,7 @@ namespace SellaRen.Models
 				Name			= camerXml.Element(XML_NAME)			!= null ? camerXml.Element(XML_NAME).Value						: String.Empty,
 	            DeviceId		= camerXml.Element(XML_DEVICE_ID)       != null ? camerXml.Element(XML_DEVICE_ID).Value					: String.Empty,
 				LogicalId		= (uint) (camerXml.Element(XML_LOGICAL_ID)      != null ? Convert.ToUInt32(camerXml.Element(XML_LOGICAL_ID).Value) : 0),
-	            GlobalNumber	= camerXml.Element(XML_GLOBAL_ID)       != null ? Convert.ToInt32(camerXml.Element(XML_GLOBAL_ID).Value)	: 0,
+	            GlobalNumber	= camerXml.Element(XML_GLOBAL_ID)       != null ? Convert.ToInt64(camerXml.Element(XML_GLOBAL_ID).Value)	: 0,
 
 				PreRecordTime	= new RecordTime( camerXml, XML_PRE_RECORD_TIME ),
 				PostRecordTime	= new RecordTime( camerXml, XML_POST_RECORD_TIME ),

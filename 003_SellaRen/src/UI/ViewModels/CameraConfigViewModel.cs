@@ -23,7 +23,7 @@ namespace SellaRen.UI.ViewModels
         public CameraConfigViewModel(XDocument cameraXml, bool isInTrialMode)
         {
             // A null document leaves both the camera model and the video control view model unset,
-            // so every property getter and Dispose depend on a non-null document being passed.
+            // so every property getter depends on a non-null document being passed.
             if (cameraXml != null)
             {
                 string message;
@@ -196,7 +196,7 @@ namespace SellaRen.UI.ViewModels
 
         public void Dispose()
         {
-            _videoControlViewModel.Dispose();
+            _videoControlViewModel?.Dispose();
         }
 
         /// <summary>

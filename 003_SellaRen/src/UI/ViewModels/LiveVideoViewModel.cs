@@ -22,7 +22,7 @@ namespace SellaRen.UI.ViewModels
             catch (Exception ex)
             {
                 // A construction failure is reported to the user and swallowed, leaving the inner
-                // view model null, so a later Dispose throws NullReferenceException.
+                // view model null, which Dispose then skips.
                 MessageBox.Show("FAIL !! " + ex.Message);
             }
 
@@ -50,7 +50,7 @@ namespace SellaRen.UI.ViewModels
 
         public void Dispose()
         {
-            _videoControlViewModel.Dispose();
+            _videoControlViewModel?.Dispose();
         }
     }
 }

@@ -48,12 +48,14 @@ namespace SellaRen.UI.ViewModels
         /// <param name="serverConfig">Represents an XML document.</param>
         public ServerConfigViewModel(XDocument serverConfig)
         {
-            // A config that fails to parse leaves _model as whatever TryParse outputs; the error
-            // message is discarded here.
+            // A config that fails to parse throws with TryParse's error message.
             if (serverConfig != null)
             {
                 string errorMessage;
-                ServerModel.TryParse(serverConfig.Root, out _model, out errorMessage);
+                if (!ServerModel.TryParse(serverConfig.Root, out _model, out errorMessage))
+                {
+                    throw new ArgumentException(errorMessage, "serverConfig");
+                }
             }
             else      // new server.
             {

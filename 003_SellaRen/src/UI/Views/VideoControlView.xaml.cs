@@ -205,6 +205,13 @@ namespace SellaRen.UI.Views
         
         private void VideoControlView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            var oldViewModel = e.OldValue as VideoControlViewModel;
+            if (oldViewModel != null)
+            {
+                oldViewModel.PropertyChanged -= _viewModel_PropertyChanged;
+                oldViewModel.InitializedEvent -= ViewModel_InitializedEvent;
+                oldViewModel.PtzInitializedEvent -= ViewModel_PtzInitializedEvent;
+            }
             if(this.DataContext is VideoControlViewModel)
             {
                 ElviVex.Log.Info("Start VideoControlView.VideoControlView_DataContextChanged. DataContext is VideoControlViewModel.");
@@ -268,6 +275,8 @@ namespace SellaRen.UI.Views
 		    {
                 this.setWindowTitleTimer.Stop();
                 this.setWindowTitleTimer.Dispose();
+                this.initialTitleTimer.Stop();
+                this.initialTitleTimer.Dispose();
                 this._viewModel.Dispose();
             }
         }

@@ -113,7 +113,7 @@ namespace SellaRen.UI.WinFormControls
         /// </summary>
         public void InitializeDisplayMode(DisplayMode mode, bool isPtzEnabled)
         {
-            ElviVex.Log.Info("VideoPictureBox InitializeDisplayMode Mode=" + Mode.ToString() + " isPtzEnabled=" + isPtzEnabled.ToString() + " Start");
+            ElviVex.Log.Info("VideoPictureBox InitializeDisplayMode Mode=" + mode.ToString() + " isPtzEnabled=" + isPtzEnabled.ToString() + " Start");
             Mode = mode;
             this.IsPtzEnabled = isPtzEnabled;
             this.MouseDown += VideoPictureBoxMouseDown;
