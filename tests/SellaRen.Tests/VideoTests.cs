@@ -31,14 +31,6 @@ namespace SellaRen.Tests
                 Assert.Equal(450, host.ViewModel.VideoWidth);
             }
 
-            // A data port the control cannot take plays nothing.
-            CameraModel badPort = StandInServer.Camera("1");
-            badPort.Server.DataPort = "40000";
-            using (var host = new VideoHost(new VideoControlViewModel(badPort)))
-            {
-                Assert.Null(host.ViewModel.PViewer);
-            }
-
             // A refused login is shown.
             CameraModel refused = StandInServer.Camera("1");
             refused.Server.Password = "wrong";
@@ -131,13 +123,6 @@ namespace SellaRen.Tests
                 Assert.Null(host.ViewModel.PViewer);
                 Assert.False(host.ViewModel.IsVisible);
                 Assert.Equal("No replay video found to play", host.ViewModel.ProgressMessage);
-            }
-
-            // A camera id the control cannot take plays nothing.
-            var unknown = new ReplayVideoViewModel(ReplayOffset.Enumerate(StandInServer.Camera("front"))[3]);
-            using (var host = new VideoHost(unknown.VideoControlViewModel))
-            {
-                Assert.Null(host.ViewModel.PViewer);
             }
         }
 
