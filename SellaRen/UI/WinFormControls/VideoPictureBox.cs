@@ -68,11 +68,11 @@ namespace SellaRen.UI.WinFormControls
         #endregion
 
         #region method PointIsInRegion
-        public static bool PointIsInRegion(System.Windows.Point position, System.Windows.Rect regionBoudary)
+        public static bool PointIsInRegion(System.Windows.Point position, System.Windows.Rect regionBoundary)
         {
             bool result;
             // Edges count as inside. Only points strictly outside the rectangle are rejected.
-            if (position.X < regionBoudary.Left || position.X > regionBoudary.Right || position.Y < regionBoudary.Top || position.Y > regionBoudary.Bottom)
+            if (position.X < regionBoundary.Left || position.X > regionBoundary.Right || position.Y < regionBoundary.Top || position.Y > regionBoundary.Bottom)
             {
                 result = false;
             }
@@ -435,9 +435,8 @@ namespace SellaRen.UI.WinFormControls
         private PtzHoverRegion HoverRegion(System.Windows.Point position, Control control)
         {
             PtzHoverRegion result = PtzHoverRegion.None;
-            // Regions are measured on the first child control, which Regions casts to the video
-            // client control, and not on this PictureBox. The caller checks HasChildren before
-            // calling.
+            // Regions are measured on the first child control, the video client control, and not
+            // on this PictureBox. The caller checks HasChildren before calling.
             var regions = Regions(control.Controls[0]);
             foreach (KeyValuePair<PtzHoverRegion, System.Windows.Rect> keyValuePair in regions)
             {
@@ -464,25 +463,25 @@ namespace SellaRen.UI.WinFormControls
         {
             Dictionary<PtzHoverRegion, System.Windows.Rect> regions = new Dictionary<PtzHoverRegion, System.Windows.Rect>();
             double left = 0;
-            double __right = this.HOVER_MARGIN;
+            double innerLeft = this.HOVER_MARGIN;
             // For a child narrower or shorter than twice the margin, this inner edge falls before
             // the outer one and the grid cells overlap.
-            double right = ((AxLanveRex.AxLandeRixCtrl)control).Width - HOVER_MARGIN;
-            double width = ((AxLanveRex.AxLandeRixCtrl)control).Width;
+            double innerRight = control.Width - HOVER_MARGIN;
+            double width = control.Width;
             double top = 0;
-            double __bottom = this.HOVER_MARGIN;
-            double bottom = ((AxLanveRex.AxLandeRixCtrl)control).Height - HOVER_MARGIN;
-            double height = ((AxLanveRex.AxLandeRixCtrl)control).Height;
+            double innerTop = this.HOVER_MARGIN;
+            double innerBottom = control.Height - HOVER_MARGIN;
+            double height = control.Height;
 
-            regions.Add(PtzHoverRegion.TiltUp, new System.Windows.Rect(new System.Windows.Point(__right, top), new System.Windows.Point(right, __bottom)));
-            regions.Add(PtzHoverRegion.TiltDown, new System.Windows.Rect(new System.Windows.Point(__right, bottom), new System.Windows.Point(right, height)));
-            regions.Add(PtzHoverRegion.PanRight, new System.Windows.Rect(new System.Windows.Point(right, __bottom), new System.Windows.Point(width, bottom)));
-            regions.Add(PtzHoverRegion.PanLeft, new System.Windows.Rect(new System.Windows.Point(left, __bottom), new System.Windows.Point(__right, bottom)));
-            regions.Add(PtzHoverRegion.PanLeftTiltUp, new System.Windows.Rect(new System.Windows.Point(left, top), new System.Windows.Point(__right, __bottom)));
-            regions.Add(PtzHoverRegion.PanRightTiltUp, new System.Windows.Rect(new System.Windows.Point(right, top), new System.Windows.Point(width, __bottom)));
-            regions.Add(PtzHoverRegion.PanLeftTiltDown, new System.Windows.Rect(new System.Windows.Point(left, bottom), new System.Windows.Point(__right, height)));
-            regions.Add(PtzHoverRegion.PanRightTiltDown, new System.Windows.Rect(new System.Windows.Point(right, bottom), new System.Windows.Point(width, height)));
-            regions.Add(PtzHoverRegion.Zoom, new System.Windows.Rect(new System.Windows.Point(__right, __bottom), new System.Windows.Point(right, bottom)));
+            regions.Add(PtzHoverRegion.TiltUp, new System.Windows.Rect(new System.Windows.Point(innerLeft, top), new System.Windows.Point(innerRight, innerTop)));
+            regions.Add(PtzHoverRegion.TiltDown, new System.Windows.Rect(new System.Windows.Point(innerLeft, innerBottom), new System.Windows.Point(innerRight, height)));
+            regions.Add(PtzHoverRegion.PanRight, new System.Windows.Rect(new System.Windows.Point(innerRight, innerTop), new System.Windows.Point(width, innerBottom)));
+            regions.Add(PtzHoverRegion.PanLeft, new System.Windows.Rect(new System.Windows.Point(left, innerTop), new System.Windows.Point(innerLeft, innerBottom)));
+            regions.Add(PtzHoverRegion.PanLeftTiltUp, new System.Windows.Rect(new System.Windows.Point(left, top), new System.Windows.Point(innerLeft, innerTop)));
+            regions.Add(PtzHoverRegion.PanRightTiltUp, new System.Windows.Rect(new System.Windows.Point(innerRight, top), new System.Windows.Point(width, innerTop)));
+            regions.Add(PtzHoverRegion.PanLeftTiltDown, new System.Windows.Rect(new System.Windows.Point(left, innerBottom), new System.Windows.Point(innerLeft, height)));
+            regions.Add(PtzHoverRegion.PanRightTiltDown, new System.Windows.Rect(new System.Windows.Point(innerRight, innerBottom), new System.Windows.Point(width, height)));
+            regions.Add(PtzHoverRegion.Zoom, new System.Windows.Rect(new System.Windows.Point(innerLeft, innerTop), new System.Windows.Point(innerRight, innerBottom)));
             return regions;
         }
         #endregion
