@@ -18,9 +18,9 @@ namespace SellaRen.UI.Views
         #region Private Members
 
         /// <summary>
-        /// Used below as the floor for the picture height; the width floor is 375.
+        /// The floor for the picture height; the width floor is 375.
         /// </summary>
-        const int MINIMUM_CONTROL_WIDTH = 300;
+        const int MINIMUM_CONTROL_HEIGHT = 300;
         const int DEFAULT_HEIGHT = 480;
         const int DEFAULT_WIDTH = 600;
         const int STRING_SIZE = 256;
@@ -138,9 +138,9 @@ namespace SellaRen.UI.Views
                         {
                             newVideoDisplaySize.Width = 375;
                         }
-                        if (newVideoDisplaySize.Height <= MINIMUM_CONTROL_WIDTH)
+                        if (newVideoDisplaySize.Height <= MINIMUM_CONTROL_HEIGHT)
                         {
-                            newVideoDisplaySize.Height = MINIMUM_CONTROL_WIDTH;
+                            newVideoDisplaySize.Height = MINIMUM_CONTROL_HEIGHT;
                         }
                         break;
                     case SellaRen.Enums.DisplayMode.LiveVideo:
@@ -148,9 +148,9 @@ namespace SellaRen.UI.Views
                         {
                             newVideoDisplaySize.Width = 375;
                         }
-                        if (newVideoDisplaySize.Height <= MINIMUM_CONTROL_WIDTH)
+                        if (newVideoDisplaySize.Height <= MINIMUM_CONTROL_HEIGHT)
                         {
-                            newVideoDisplaySize.Height = MINIMUM_CONTROL_WIDTH;
+                            newVideoDisplaySize.Height = MINIMUM_CONTROL_HEIGHT;
                         }
                         break;
 
@@ -160,9 +160,9 @@ namespace SellaRen.UI.Views
                         {
                             newVideoDisplaySize.Width = 375;
                         }
-                        if (newVideoDisplaySize.Height <= MINIMUM_CONTROL_WIDTH)
+                        if (newVideoDisplaySize.Height <= MINIMUM_CONTROL_HEIGHT)
                         {
-                            newVideoDisplaySize.Height = MINIMUM_CONTROL_WIDTH;
+                            newVideoDisplaySize.Height = MINIMUM_CONTROL_HEIGHT;
                         }
                         break;
                 }
@@ -179,12 +179,12 @@ namespace SellaRen.UI.Views
             // The host is shrunk by the border on each side, using Left for both sides and Top for
             // top and bottom. It is only set when the result stays positive; WPF rejects negative
             // sizes. For example, a border of 2 turns 375x300 into 371x296.
-            if (width > StateBoder.BorderThickness.Left * 2)
+            if (width > StateBorder.BorderThickness.Left * 2)
             {
-                if (height > StateBoder.BorderThickness.Top * 2)
+                if (height > StateBorder.BorderThickness.Top * 2)
                 {
-                    wfh.Width = width - StateBoder.BorderThickness.Left * 2;
-                    wfh.Height = height - StateBoder.BorderThickness.Top * 2;
+                    wfh.Width = width - StateBorder.BorderThickness.Left * 2;
+                    wfh.Height = height - StateBorder.BorderThickness.Top * 2;
                 }
             }
         }
@@ -283,23 +283,18 @@ namespace SellaRen.UI.Views
 
         #endregion
 
-        #region veiw window title
+        #region view window title
 
         /// <summary>
         /// Walks GetParent up to the top-level window and appends the camera name to its title.
         /// </summary>
         private void SetParentWindowText()
         {
-            IntPtr MainForm = IntPtr.Zero;
+            IntPtr mainWindow = videoPictureBox.Handle;
 
-            if (MainForm == IntPtr.Zero)
+            while (GetParent(mainWindow) != IntPtr.Zero)
             {
-                MainForm = videoPictureBox.Handle;
-
-                while ((GetParent(MainForm)) != IntPtr.Zero)
-                {
-                    MainForm = GetParent(MainForm);
-                }
+                mainWindow = GetParent(mainWindow);
             }
 
             // The original caption is read only once, so repeated ticks do not stack suffixes. For
@@ -308,14 +303,14 @@ namespace SellaRen.UI.Views
             if (_startCaption == null)
             {
                 StringBuilder title = new StringBuilder(STRING_SIZE);
-                GetWindowText(MainForm.ToInt32(), title, STRING_SIZE);
+                GetWindowText(mainWindow.ToInt32(), title, STRING_SIZE);
                 _startCaption = title.ToString();
             }
 
             VideoControlViewModel viewModel = this.DataContext as VideoControlViewModel;
             if (viewModel != null)
             {
-                SetWindowText(MainForm, String.Format("{0} - [ {1} ]", _startCaption, viewModel.CameraModel.Name));
+                SetWindowText(mainWindow, String.Format("{0} - [ {1} ]", _startCaption, viewModel.CameraModel.Name));
             }
         }
 
