@@ -164,31 +164,28 @@ namespace SellaRen.Models
 
 		#region Static methods
 
-		public static CameraModel Parse(XElement camerXml)
+		public static CameraModel Parse(XElement cameraXml)
 		{
-			// The wrapper is constructed here for its side effects only; the instance is not kept.
-			new SellaRen.ElviVexAPI.ElviVexAPIWrapper();
-
-			SellaRen.Helpers.Guard.ArgumentIsNotNull( camerXml, "camerXml");
+			SellaRen.Helpers.Guard.ArgumentIsNotNull( cameraXml, "cameraXml");
 			// Every missing element falls back to a default: empty strings, 0 for ids, false for
 			// PTZ and -1 for RecordEventId. Present but malformed values throw from Convert.
 			CameraModel cameraModel = new CameraModel
 			{
-				Name			= camerXml.Element(XML_NAME)			!= null ? camerXml.Element(XML_NAME).Value						: String.Empty,
-	            DeviceId		= camerXml.Element(XML_DEVICE_ID)       != null ? camerXml.Element(XML_DEVICE_ID).Value					: String.Empty,
-				LogicalId		= (uint) (camerXml.Element(XML_LOGICAL_ID)      != null ? Convert.ToUInt32(camerXml.Element(XML_LOGICAL_ID).Value) : 0),
-	            GlobalNumber	= camerXml.Element(XML_GLOBAL_ID)       != null ? Convert.ToInt64(camerXml.Element(XML_GLOBAL_ID).Value)	: 0,
+				Name			= cameraXml.Element(XML_NAME)			!= null ? cameraXml.Element(XML_NAME).Value						: String.Empty,
+	            DeviceId		= cameraXml.Element(XML_DEVICE_ID)       != null ? cameraXml.Element(XML_DEVICE_ID).Value					: String.Empty,
+				LogicalId		= cameraXml.Element(XML_LOGICAL_ID)      != null ? Convert.ToUInt32(cameraXml.Element(XML_LOGICAL_ID).Value) : 0,
+	            GlobalNumber	= cameraXml.Element(XML_GLOBAL_ID)       != null ? Convert.ToInt64(cameraXml.Element(XML_GLOBAL_ID).Value)	: 0,
 
-				PreRecordTime	= new RecordTime( camerXml, XML_PRE_RECORD_TIME ),
-				PostRecordTime	= new RecordTime( camerXml, XML_POST_RECORD_TIME ),
+				PreRecordTime	= new RecordTime( cameraXml, XML_PRE_RECORD_TIME ),
+				PostRecordTime	= new RecordTime( cameraXml, XML_POST_RECORD_TIME ),
 
-				IsPtzEnabled	= camerXml.Element(XML_ISPTZ)			!= null ?
-									Convert.ToBoolean( camerXml.Element(XML_ISPTZ).Value)		: false,
+				IsPtzEnabled	= cameraXml.Element(XML_ISPTZ)			!= null ?
+									Convert.ToBoolean( cameraXml.Element(XML_ISPTZ).Value)		: false,
 
-				RecordEventId	= camerXml.Element(XML_RECORD_EVENTID)  != null ?
-									Convert.ToInt64( camerXml.Element(XML_RECORD_EVENTID).Value): (-1),
+				RecordEventId	= cameraXml.Element(XML_RECORD_EVENTID)  != null ?
+									Convert.ToInt64( cameraXml.Element(XML_RECORD_EVENTID).Value): -1,
 
-				Server =  ServerModel.Parse( camerXml.Element(XML_SERVER) )
+				Server =  ServerModel.Parse( cameraXml.Element(XML_SERVER) )
             };
 
 			return cameraModel;

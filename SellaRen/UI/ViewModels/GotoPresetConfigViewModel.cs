@@ -135,12 +135,12 @@ namespace SellaRen.UI.ViewModels
         /// </summary>
         /// <param name="action">The action.</param>
         /// <param name="xmlDeviceConfig">The XML device configuration.</param>
-        public GotoPresetConfigViewModel(GotoPresetAction action, XDocument XmlDeviceConfig)
+        public GotoPresetConfigViewModel(GotoPresetAction action, XDocument xmlDeviceConfig)
         {
             // Set before the worker starts so that every PTZ getter reports false until the
             // background check finishes.
             this.IsConnectionProgress = true;
-            this._xmlDeviceConfig = XmlDeviceConfig;
+            this._xmlDeviceConfig = xmlDeviceConfig;
             // This parse serves only the preset list; the worker parses the same document again on
             // its own thread.
             var camera = CameraModel.Parse(this._xmlDeviceConfig);
