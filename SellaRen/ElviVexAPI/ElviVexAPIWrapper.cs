@@ -31,16 +31,16 @@ namespace SellaRen.ElviVexAPI
             {
                 // FromHandle returns null for a handle that no control in this process owns. The
                 // resulting exception goes to the log.
-                var _videoPictureBox = Control.FromHandle(videoPictureBoxHandle);
-                if (_videoPictureBox.InvokeRequired)
+                var videoPictureBox = Control.FromHandle(videoPictureBoxHandle);
+                if (videoPictureBox.InvokeRequired)
                 {
-                    _videoPictureBox.Invoke(new ControlDelegate(SetControl), new object[] { controller, videoPictureBoxHandle });
+                    videoPictureBox.Invoke(new ControlDelegate(SetControl), new object[] { controller, videoPictureBoxHandle });
                     return;
                 }
                 controller.Dock = DockStyle.Fill;
                 controller.Location = new Point(0, 0);
-                controller.Size = new Size(_videoPictureBox.Size.Width, _videoPictureBox.Size.Height);
-                _videoPictureBox.Controls.Add(controller);
+                controller.Size = new Size(videoPictureBox.Size.Width, videoPictureBox.Size.Height);
+                videoPictureBox.Controls.Add(controller);
                 controller.Enabled = false;
             }
             catch (Exception e)
@@ -100,8 +100,7 @@ namespace SellaRen.ElviVexAPI
                 TestLogin(server);
             List<CameraDetails> cameraList;
             var resultCode = GetCameraList(server, out cameraList);
-            // 0 is ResultCode_Success.
-            if (resultCode == 0 && cameraList.Count > 0)
+            if (resultCode == ResultCode.ResultCode_Success && cameraList.Count > 0)
             {
                 var childElement = new XElement("children");
                 // Cameras with a blank DeviceID are skipped here even though they were given a
@@ -158,13 +157,10 @@ namespace SellaRen.ElviVexAPI
                                                           DeviceID = xElement.Element("ID").Value,
                                                           Name = xElement.Element("Name").Value,
                                                           Desc = xElement.Element("Description").Value,
-                                                          IsPTZEnabled = Convert.ToBoolean(xElement.Element("IsPTZ").Value)
+                                                          IsPTZEnabled = Convert.ToBoolean(xElement.Element("IsPTZ").Value),
+                                                          IsActive = true
                                                       };
-                // IsActive always ends true. GlobalNumber and PtzID are never set here.
-                bool active = true;
-                cameraDetails.IsActive = false;
-                if (active)
-                    cameraDetails.IsActive = true;
+                // GlobalNumber and PtzID are never set here.
                 cameraList.Add(cameraDetails);
                 i++;
             }
@@ -241,7 +237,7 @@ namespace SellaRen.ElviVexAPI
                 camera.AxLandeRix.setLayout(0);
                 camera.AxLandeRix.addServer(camera.Server.HostOrIP, Convert.ToInt16(camera.Server.DataPort), Convert.ToInt16(camera.Server.CommandPort));
                 // The camera is added under the label "Camera " followed by its DeviceId.
-                camera.AxLandeRix.addCamera(camera.Server.HostOrIP, int.Parse(camera.DeviceId), "Camera " + (camera.DeviceId), 0, 0);
+                camera.AxLandeRix.addCamera(camera.Server.HostOrIP, int.Parse(camera.DeviceId), "Camera " + camera.DeviceId, 0, 0);
                 camera.AxLandeRix.play();
                 ElviVex.Log.Info("End ElviVexAPIWrapper.PlayLiveVideo(...).");
             }

@@ -3,9 +3,8 @@ namespace SellaRen.Enums
     /// <summary>
     /// Codes fall in bands: 0 is success, 1 to 14 are general and socket errors, 101 to 114 are
     /// command and resource errors, 190 is a session timeout, 200 to 210 are device errors, 301 to
-    /// 303 are system errors, and 10001 and up are SDK states. DiscoverDescendents compares results
-    /// with 0 directly, so ResultCode_Success must stay 0. The wrapper itself returns only Success
-    /// or Failure.
+    /// 303 are system errors, and 10001 and up are SDK states. The wrapper itself returns only
+    /// Success or Failure.
     /// </summary>
     public enum ResultCode
     {
