@@ -12,7 +12,7 @@ namespace SellaRen
     /// </summary>
     public class CameraPtz : IDisposable
     {
-        #region structurs and constatnts
+        #region structures and constants
 
         /// <summary>
         /// Zoom accepts only these three values. Any other value sends nothing and returns false.

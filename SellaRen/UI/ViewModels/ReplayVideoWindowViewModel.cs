@@ -33,7 +33,7 @@ namespace SellaRen.UI.ViewModels
         {
             // Only the replay view model is disposed here; it in turn disposes its video control
             // unless that is already disposed.
-            if (ReplayVideoViewModel != null && ReplayVideoViewModel != null)
+            if (ReplayVideoViewModel != null)
             {
                 ReplayVideoViewModel.Dispose();
             }

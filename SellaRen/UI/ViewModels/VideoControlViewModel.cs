@@ -438,9 +438,9 @@ namespace SellaRen.UI.ViewModels
         /// </summary>
         public void Reverse2X(float speed)
         {
-            if (speed < -8)
+            if (speed < (int)PlaySpeed.Reverse8X)
             {
-                speed = -8;
+                speed = (int)PlaySpeed.Reverse8X;
             }
 
             if (PViewer != null)
@@ -512,9 +512,9 @@ namespace SellaRen.UI.ViewModels
         /// </summary>
         public void Forward2X(float speed)
         {
-            if (speed > 8)
+            if (speed > (int)PlaySpeed.Forward8X)
             {
-                speed = 8;
+                speed = (int)PlaySpeed.Forward8X;
             }
 
             if (PViewer != null)
